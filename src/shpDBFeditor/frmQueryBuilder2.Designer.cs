@@ -343,6 +343,7 @@ namespace shpDBFeditor
             this.Controls.Add(this.Apply);
             this.Controls.Add(this.SplitContainer1);
             this.Icon = ((global::System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
             this.Name = "frmQueryBuilder2";

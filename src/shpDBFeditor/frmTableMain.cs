@@ -27,7 +27,7 @@ namespace shpDBFeditor
 		internal bool m_TrulyChanged;
 		private bool Loaded;
 		private frmQueryBuilder2 QueryDlg2;
-		private frmQueryBuilder QueryDlg;
+		private frmQueryBuilder2 QueryDlg;
 		private frmFieldCalculator calculator;
 		private string m_formName;
 		private bool SFIsRO;
@@ -42,7 +42,7 @@ namespace shpDBFeditor
 			this.m_TrulyChanged = false;
 			this.Loaded = false;
 			this.QueryDlg2 = new frmQueryBuilder2();
-			this.QueryDlg = new frmQueryBuilder();
+			this.QueryDlg = new frmQueryBuilder2();
 			this.m_formName = "";
 			this.SFIsRO = false;
 			InitializeComponent();
@@ -547,14 +547,17 @@ namespace shpDBFeditor
 			set
 			{
 				MouseEventHandler obj = this.TableEditorDataGrid_MouseDown;
+				EventHandler obj2 = this.TableEditorDataGrid_CurrentCellChanged;
 				if (this._TableEditorDataGrid != null)
 				{
 					this._TableEditorDataGrid.MouseDown -= obj;
+					this._TableEditorDataGrid.CurrentCellChanged -= obj2;
 				}
 				this._TableEditorDataGrid = value;
 				if (this._TableEditorDataGrid != null)
 				{
 					this._TableEditorDataGrid.MouseDown += obj;
+					this._TableEditorDataGrid.CurrentCellChanged += obj2;
 				}
 			}
 		}
@@ -789,7 +792,16 @@ namespace shpDBFeditor
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler obj = this.ToolStripMenuItemFind_Click;
+				if (this._ToolStripMenuItemFind != null)
+				{
+					this._ToolStripMenuItemFind.Click -= obj;
+				}
 				this._ToolStripMenuItemFind = value;
+				if (this._ToolStripMenuItemFind != null)
+				{
+					this._ToolStripMenuItemFind.Click += obj;
+				}
 			}
 		}
 		internal virtual ToolStripMenuItem ToolStripMenuItemReplace
@@ -801,7 +813,16 @@ namespace shpDBFeditor
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			set
 			{
+				EventHandler obj = this.ToolStripMenuItemReplace_Click;
+				if (this._ToolStripMenuItemReplace != null)
+				{
+					this._ToolStripMenuItemReplace.Click -= obj;
+				}
 				this._ToolStripMenuItemReplace = value;
+				if (this._ToolStripMenuItemReplace != null)
+				{
+					this._ToolStripMenuItemReplace.Click += obj;
+				}
 			}
 		}
 		#endregion
@@ -1383,7 +1404,7 @@ namespace shpDBFeditor
 		}
 		private int CreateField(string fldName, string fldType, int fldPrec, int fldWidth)
 		{
-			int lNewFieldCol = 0, i;
+			int lNewFieldCol = shpfile.NumFields, i;
 			MapWinGIS.Field newfield;
 			string Error, StatusName;
 			int loopTo = shpfile.NumFields - 1;
@@ -1900,10 +1921,12 @@ namespace shpDBFeditor
 			int[] ar;
 			ar = new int[(dbfTable.Rows.Count - 1 + 1)];
 			int loopTo = dbfTable.Rows.Count - 1;
+			UpdateProgress.Maximum = dbfTable.Rows.Count;
 			for (index = 0; index <= loopTo; index++)
 			{
 				UpdateProgress.Value = index;
 				TableEditorDataGrid.Select(index);
+				shpfile.set_ShapeSelected(index, true);
 				ar[index] = index;
 			}
 			lblUpdating.Visible = false;
@@ -2329,7 +2352,7 @@ namespace shpDBFeditor
 			{
 				var dt = new DataTable();
 				dt = (DataTable) TableEditorDataGrid.DataSource;
-				OutputCSV.CreateCSVFromDataTable(dt, saveDialog.FileName);
+				SaveCsv(saveDialog.FileName);
 			}
 		}
 		public void SaveCsv(string fp)
@@ -2541,6 +2564,12 @@ namespace shpDBFeditor
 			{
 				TableEditorDataGrid.ReadOnly = false;
 			}
+		}
+		private void TableEditorDataGrid_CurrentCellChanged(object sender, EventArgs e)
+		{
+			TestForChanges();
+			if (m_TrulyChanged)
+				btnApply.Enabled = true;
 		}
 		private void SortASCToolStripMenuItem_Click(object sender, EventArgs e)
 		{
