@@ -27,7 +27,7 @@ namespace MapWinGIS
 
     public class Table
     {
-        internal const int ErrorCannotOpen = 1, ErrorCannotWrite = 2, ErrorIndexOutOfBounds = 3, ErrorNotEditing = 4, ErrorBadValue = 5;
+        internal const int ErrorCannotOpen = 1, ErrorCannotWrite = 2, ErrorIndexOutOfBounds = 3, ErrorNotEditing = 4, ErrorBadValue = 5, ErrorFieldExists = 6;
 
         internal List<Field> Fields = new List<Field>();
         internal List<object[]> Rows = new List<object[]>();
@@ -47,6 +47,7 @@ namespace MapWinGIS
                 case ErrorIndexOutOfBounds: return "Index out of bounds";
                 case ErrorNotEditing: return "The table is not in edit mode";
                 case ErrorBadValue: return "The value does not suit the field's type";
+                case ErrorFieldExists: return "A field of that name already exists";
                 default: return "Unknown error";
             }
         }
@@ -137,6 +138,9 @@ namespace MapWinGIS
         {
             if (_savedFields == null)
                 return Fails(ErrorNotEditing);
+            // A .dbf's readers look fields up by name without regard to case.
+            if (Fields.Any(f => string.Equals(f.Name, field.Name, StringComparison.OrdinalIgnoreCase)))
+                return Fails(ErrorFieldExists);
             index = Math.Max(0, Math.Min(index, Fields.Count));
             Fields.Insert(index, field);
             for (int i = 0; i < Rows.Count; i++)

@@ -25,14 +25,20 @@ namespace shpDBFeditor.Tests
         [Fact]
         public void AddFieldRefusesAnEmptyOrTakenName()
         {
-            Load(Cities());
-            using (var answerer = new Answerer())
+            string shp = Cities(), name = "";
+            Load(shp);
+            using (var answerer = new Answerer(f => { if (f is frmNewField n) n.txtFieldName.Text = name; return DialogResult.OK; }))
             {
                 Form.AddField();
                 Assert.Equal(-999, Call("CreateField", "POP", "Integer", 0, 9));
-                Assert.Equal(new[] { "フィールド追加", "Please enter a valid field name", "The field POP already exists!" }, answerer.Texts);
+                name = "pop";
+                Form.AddField();
+                Assert.Equal(new[] { "フィールド追加", "Please enter a valid field name", "The field POP already exists!", "フィールド追加",
+                    "The field could not be added", "The field could not be added: A field of that name already exists" }, answerer.Texts);
             }
             Assert.Equal(4, Grid.Columns.Count);
+            Apply();
+            Assert.Equal(new[] { "NAME", "POP", "AREA" }, ReadDbf(shp).Fields);
         }
 
         [Fact]
