@@ -212,6 +212,8 @@ namespace shpDBFeditor
 
         private void lsbFieldValue_DoubleClick(object sender, global::System.EventArgs e)
         {
+            if (lsbFields.SelectedIndex < 0 || lsbFieldValue.SelectedItem == null)
+                return;
             if (t_sf.get_Field(lsbFields.SelectedIndex).Type == MapWinGIS.FieldType.STRING_FIELD)
             {
                 add2Query("\"" + lsbFieldValue.SelectedItem.ToString().Trim() + "\"");

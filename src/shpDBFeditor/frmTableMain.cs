@@ -2537,7 +2537,7 @@ namespace shpDBFeditor
 							{
 								System.Diagnostics.Process.Start(link.AbsoluteUri);
 							}
-							else if (link.IsFile && !link.IsUnc && !link.LocalPath.StartsWith(@"\\"))
+							else if (link.IsFile && !link.IsUnc && !link.LocalPath.StartsWith(@"\\") && global::Microsoft.VisualBasic.Interaction.MsgBox(link.LocalPath + " を開きますか？", MsgBoxStyle.YesNo, "shpDBFeditor") == MsgBoxResult.Yes)
 							{
 								System.Diagnostics.Process.Start(link.LocalPath);
 							}

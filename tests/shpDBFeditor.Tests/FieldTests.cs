@@ -49,6 +49,7 @@ namespace shpDBFeditor.Tests
             using (new Answerer())
                 Call("RemoveField");
             Assert.Equal(new[] { "SHAPE__ID", "POP", "AREA" }, Grid.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
+            Assert.Equal(new object[] { 3, 196, 1121.26 }, Grid.Rows[3].ItemArray);
             Apply();
             var dbf = ReadDbf(shp);
             Assert.Equal(new[] { "POP", "AREA" }, dbf.Fields);

@@ -63,20 +63,27 @@ namespace shpDBFeditor.Tests
         }
 
         [Fact]
-        public void ClickOnAFileLinkStartsIt()
+        public void ClickOnAFileLinkStartsItOnceTheUserAgrees()
         {
             Load(Cities());
             string mark = Path.Combine(Dir, "clicked");
             string script = Path.Combine(Dir, "link.sh");
-            File.WriteAllText(script, "#!/bin/sh\ntouch '" + mark + "'\n");
+            File.WriteAllText(script, "#!/bin/sh\necho run >> '" + mark + "'\n");
             System.Diagnostics.Process.Start("chmod", "+x " + script).WaitForExit();
             var grid = Form.TableEditorDataGrid;
             grid[4, 1] = new System.Uri(script).AbsoluteUri;
             var cell = grid.GetCellBounds(4, 1);
-            Call("TableEditorDataGrid_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+            int clicks = 0;
+            using (var answerer = new Answerer(f => clicks++ == 0 ? DialogResult.No : DialogResult.Yes))
+            {
+                for (int n = 0; n < 2; n++)
+                    Call("TableEditorDataGrid_MouseDown", grid, new MouseEventArgs(MouseButtons.Left, 1, cell.X + 2, cell.Y + 2, 0));
+                Assert.Equal(new[] { script + " を開きますか？", script + " を開きますか？" }, answerer.Texts);
+            }
             for (int i = 0; i < 50 && !File.Exists(mark); i++)
                 Thread.Sleep(100);
-            Assert.True(File.Exists(mark));
+            Thread.Sleep(300);
+            Assert.Equal(new[] { "run" }, File.ReadAllLines(mark));
         }
     }
 }

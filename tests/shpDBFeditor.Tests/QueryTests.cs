@@ -36,7 +36,10 @@ namespace shpDBFeditor.Tests
             Load(Cities());
             var dlg = new frmQueryBuilder2 { t_sf = Get<MapWinGIS.Shapefile>("shpfile") };
             dlg.Show();
+            CallOn(dlg, "lsbFieldValue_DoubleClick", null, EventArgs.Empty);
             dlg.lsbFields.SelectedIndex = 0;
+            CallOn(dlg, "lsbFieldValue_DoubleClick", null, EventArgs.Empty);
+            Assert.Equal("", dlg.txtQuery.Text);
             Assert.Equal(new object[] { "Kyoto", "Nagoya", "Osaka", "Tokyo", "札幌" }, ToArray(dlg.lsbFieldValue.Items));
             dlg.lsbFieldValue.SelectedIndex = 2;
             CallOn(dlg, "lsbFieldValue_DoubleClick", null, EventArgs.Empty);
