@@ -36,7 +36,7 @@ namespace shpDBFeditor
 		#region Constructor
 		public frmTableMain()
 		{
-			this.Load += new global::System.EventHandler(Form1_Load);
+			this.Load += new global::System.EventHandler(frmTableMain_Load);
 			this.shpfile = new MapWinGIS.Shapefile();
 			this.m_table = new DataTable("DBF");
 			this.m_TrulyChanged = false;
@@ -1288,7 +1288,7 @@ namespace shpDBFeditor
 			TableEditorDataGrid.DataSource = m_DataTable;
 			Selected_Label.Text = "DataCount =" + m_DataTable.Rows.Count;
 		}
-		private void Form1_Load(object sender, EventArgs e)
+		private void frmTableMain_Load(object sender, EventArgs e)
 		{
 			AddTableNew();
 			if (shpfile.Filename.Length > 0)
@@ -1299,14 +1299,14 @@ namespace shpDBFeditor
 				TableEditorDataGrid.AlternatingBackColor = System.Drawing.Color.LightGreen;
 				TableEditorDataGrid.DataSource = m_table;
 				DataGridRowsAllow();
-				this.GeidWitdthSet();
+				this.GridWidthSet();
 			}
 			else
 			{
 				Application.Exit();
 			}
 		}
-		private void GeidWitdthSet()
+		private void GridWidthSet()
 		{
 			int columnIndex;
 			int loopTo = m_table.Columns.Count - 1;
@@ -1465,7 +1465,7 @@ namespace shpDBFeditor
 		private void RefreshGrid()
 		{
 			this.TableEditorDataGrid.Refresh();
-			this.GeidWitdthSet();
+			this.GridWidthSet();
 			if (!this.LoadTable_Columns(this.shpfile, ref this.m_table, 2, 0))
 				return;
 			this.TableEditorDataGrid.DataSource = this.m_table;
@@ -1730,7 +1730,7 @@ namespace shpDBFeditor
 					TableEditorDataGrid[cell.RowNumber, cell.ColumnNumber] = DBNull.Value;
 					btnApply.Enabled = true;
 					m_TrulyChanged = true;
-					GeidWitdthSet();
+					GridWidthSet();
 				}
 			}
 		}
@@ -1777,7 +1777,7 @@ namespace shpDBFeditor
 				TableEditorDataGrid.DataSource = m_table;
 				m_TrulyChanged = true;
 				btnApply.Enabled = true;
-				GeidWitdthSet();
+				GridWidthSet();
 			}
 		}
 		private void ToolStripMenuItemRename_Click(object sender, EventArgs e)
@@ -1813,7 +1813,7 @@ namespace shpDBFeditor
 				TableEditorDataGrid.DataSource = m_table;
 				btnApply.Enabled = true;
 				m_TrulyChanged = true;
-				GeidWitdthSet();
+				GridWidthSet();
 			}
 		}
 		private void ToolStripMenuItemQuery_Click(object sender, EventArgs e)
@@ -2467,7 +2467,7 @@ namespace shpDBFeditor
 			{
 				btnApply.Enabled = true;
 				m_TrulyChanged = true;
-				GeidWitdthSet();
+				GridWidthSet();
 			}
 		}
 		public string CReplace(string strExpression, string strSearch, string strReplace, int intMode = 1)

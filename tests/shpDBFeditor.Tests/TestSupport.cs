@@ -14,7 +14,7 @@ using Xunit;
 
 namespace shpDBFeditor.Tests
 {
-    // A scratch folder with small shapefiles, and the main window loaded the way Form1_Load loads it.
+    // A scratch folder with small shapefiles, and the main window loaded the way frmTableMain_Load loads it.
     public abstract class EditorTest : IDisposable
     {
         protected readonly string Dir = Path.Combine(Path.GetTempPath(), "shpdbf-" + Guid.NewGuid().ToString("N"));
@@ -55,11 +55,11 @@ namespace shpDBFeditor.Tests
             return shp;
         }
 
-        // Form1_Load once its file dialog has returned the path: AddTableNew's steps, then the rest of Form1_Load.
+        // frmTableMain_Load once its file dialog has returned the path: AddTableNew's steps, then the rest of frmTableMain_Load.
         protected frmTableMain Load(string shp)
         {
             Form = My.MyProject.Forms.frmTableMain;
-            Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "Form1_Load");
+            Form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), Form, "frmTableMain_Load");
             Form.Show();
             var sf = Get<MapWinGIS.Shapefile>("shpfile");
             sf.Open(shp, null);
@@ -73,7 +73,7 @@ namespace shpDBFeditor.Tests
             Form.Text = Form.Text + " - " + Path.GetFileName(sf.Filename);
             Form.TableEditorDataGrid.DataSource = args[1];
             Call("DataGridRowsAllow");
-            Call("GeidWitdthSet");
+            Call("GridWidthSet");
             return Form;
         }
 
