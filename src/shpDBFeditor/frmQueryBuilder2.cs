@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
 
 namespace shpDBFeditor
 {
@@ -30,16 +29,13 @@ namespace shpDBFeditor
             string fldName = "";
 
             this.lsbFields.Items.Clear();
+            int i = 0;
+            while (i < t_sf.NumFields)
             {
-                var withBlock = t_sf;
-                int i = 0;
-                while (i < withBlock.NumFields)
-                {
-                    fld = withBlock.get_Field(i);
-                    fldName = fld.Name;
-                    this.lsbFields.Items.Add(fldName);
-                    System.Math.Max(System.Threading.Interlocked.Increment(ref i), i - 1);
-                }
+                fld = t_sf.get_Field(i);
+                fldName = fld.Name;
+                this.lsbFields.Items.Add(fldName);
+                i++;
             }
         }
 
@@ -151,11 +147,11 @@ namespace shpDBFeditor
         {
             if (this.lsbFields.SelectedIndex >= 0)
             {
-                int type = (int)t_sf.get_Field(this.lsbFields.SelectedIndex).Type;
-                this.greaterthan_op.Enabled = type != 0;
-                this.greaterthanorequal_op.Enabled = type != 0;
-                this.lessthan_op.Enabled = type != 0;
-                this.lessthanorequal_op.Enabled = type != 0;
+                var type = t_sf.get_Field(this.lsbFields.SelectedIndex).Type;
+                this.greaterthan_op.Enabled = type != global::MapWinGIS.FieldType.STRING_FIELD;
+                this.greaterthanorequal_op.Enabled = type != global::MapWinGIS.FieldType.STRING_FIELD;
+                this.lessthan_op.Enabled = type != global::MapWinGIS.FieldType.STRING_FIELD;
+                this.lessthanorequal_op.Enabled = type != global::MapWinGIS.FieldType.STRING_FIELD;
                 FieldValueSet(this.lsbFields.SelectedIndex);
             }
         }
@@ -171,7 +167,7 @@ namespace shpDBFeditor
                 while (i < sf.Categories.Count)
                 {
                     this.lsbFieldValue.Items.Add(sf.Categories[i].Name);
-                    System.Math.Max(System.Threading.Interlocked.Increment(ref i), i - 1);
+                    i++;
                 }
             }
             sf.Categories.Clear();
@@ -188,10 +184,10 @@ namespace shpDBFeditor
             switch (e.KeyCode)
             {
                 case global::System.Windows.Forms.Keys.F5:
-                    Apply_Click(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(sender), global::System.EventArgs.Empty);
+                    Apply_Click(sender, global::System.EventArgs.Empty);
                     break;
                 case global::System.Windows.Forms.Keys.Escape:
-                    Close_bn_Click(System.Runtime.CompilerServices.RuntimeHelpers.GetObjectValue(sender), global::System.EventArgs.Empty);
+                    Close_bn_Click(sender, global::System.EventArgs.Empty);
                     break;
             }
         }
@@ -203,7 +199,7 @@ namespace shpDBFeditor
 
         private void lsbFields_DoubleClick(object sender, global::System.EventArgs e)
         {
-            add2Query(Conversions.ToString(("[" + lsbFields.SelectedItem) + "]"));
+            add2Query("[" + lsbFields.SelectedItem + "]");
         }
 
         private void lsbFieldValue_SelectedIndexChanged(object sender, global::System.EventArgs e)
