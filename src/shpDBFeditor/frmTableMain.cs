@@ -1427,23 +1427,22 @@ namespace shpDBFeditor
 			{
 				newfield = new Field();
 				newfield.Name = fldName;
-				var argstr = fldType;
-				if (string.Compare(argstr, "Double") == 0)
+				if (string.Compare(fldType, "Double") == 0)
 				{
 					newfield.Type = FieldType.DOUBLE_FIELD;
 					newfield.Precision = fldPrec;
 				}
-				else if (string.Compare(argstr, "Integer") == 0)
+				else if (string.Compare(fldType, "Integer") == 0)
 				{
 					newfield.Type = FieldType.INTEGER_FIELD;
 					newfield.Precision = 0;
 				}
-				else if (string.Compare(argstr, "String") == 0)
+				else if (string.Compare(fldType, "String") == 0)
 				{
 					newfield.Type = FieldType.STRING_FIELD;
 					newfield.Precision = 0;
 				}
-				else if (string.Compare(argstr, "Else") == 0)
+				else if (string.Compare(fldType, "Else") == 0)
 				{
 					global::Microsoft.VisualBasic.Interaction.MsgBox("Wow!  An unexpected error!", MsgBoxStyle.OkOnly);
 				}
@@ -1562,14 +1561,13 @@ namespace shpDBFeditor
 			DGTBCs[0].TextBox.KeyDown += DataGridCell_KeyDown;
 			TS.GridColumnStyles.Add(DGTBCs[0]);
 			Table.Columns.Add(col);
-			PK = Table.PrimaryKey;
 			PK = new DataColumn[] {col};
 			Table.PrimaryKey = PK;
 			numFields = Shapefile.NumFields;
 			int loopTo = Shapefile.NumFields - 1;
 			for (i = 0; i <= loopTo; i++)
 			{
-				T = (Type) null;
+				T = null;
 				switch (Shapefile.get_Field(i).Type)
 				{
 					case FieldType.DOUBLE_FIELD:
@@ -1604,7 +1602,6 @@ namespace shpDBFeditor
 			Table.AcceptChanges();
 			TableEditorDataGrid.TableStyles.Clear();
 			TableEditorDataGrid.TableStyles.Add(TS);
-			m_selected = new DataTable("SELECTED_SHAPES");
 			m_selected = Table.Copy();
 			RowObj = new object[(numFields + 1)];
 			Table.BeginLoadData();
@@ -1612,7 +1609,7 @@ namespace shpDBFeditor
 			for (i = 0; i <= loopTo1; i++)
 			{
 				RowObj[0] = i;
-				int loopTo2 = (int) (numFields - 1);
+				int loopTo2 = numFields - 1;
 				for (j = 0; j <= loopTo2; j++)
 					RowObj[j + 1] = Shapefile[j, i];
 				Table.LoadDataRow(RowObj, true);
@@ -1631,9 +1628,7 @@ namespace shpDBFeditor
 			int i, j;
 			DataColumn[] PK;
 			DataColumn col;
-			DataGrid decoldg = new DataGrid();
-			decoldg = TableEditorDataGrid;
-			temptable = new DataTable();
+			DataGrid decoldg = TableEditorDataGrid;
 			temptable = (DataTable) decoldg.DataSource;
 			if (!FillFieldHT(ref Shapefile, ref ht))
 				return false;
@@ -1653,14 +1648,13 @@ namespace shpDBFeditor
 			DGTBCs[0].TextBox.KeyDown += DataGridCell_KeyDown;
 			TS.GridColumnStyles.Add(DGTBCs[0]);
 			Table.Columns.Add(col);
-			PK = Table.PrimaryKey;
 			PK = new DataColumn[] {col};
 			Table.PrimaryKey = PK;
 			numFields = Shapefile.NumFields;
 			int loopTo = Shapefile.NumFields - 1;
 			for (i = 0; i <= loopTo; i++)
 			{
-				T = (Type) null;
+				T = null;
 				switch (Shapefile.get_Field(i).Type)
 				{
 					case FieldType.DOUBLE_FIELD:
@@ -1689,7 +1683,6 @@ namespace shpDBFeditor
 			Table.AcceptChanges();
 			TableEditorDataGrid.TableStyles.Clear();
 			TableEditorDataGrid.TableStyles.Add(TS);
-			m_selected = new DataTable("SELECTED_SHAPES");
 			m_selected = Table.Copy();
 			RowObj = new object[(numFields + 1)];
 			Table.BeginLoadData();
@@ -1697,7 +1690,7 @@ namespace shpDBFeditor
 			for (i = 0; i <= loopTo1; i++)
 			{
 				RowObj[0] = i;
-				int loopTo2 = (int) (temptable.Columns.Count - columnOp);
+				int loopTo2 = temptable.Columns.Count - columnOp;
 				for (j = -1; j <= loopTo2; j++)
 					RowObj[j + 1] = decoldg[i, j + 1];
 				Table.LoadDataRow(RowObj, true);
@@ -1737,11 +1730,9 @@ namespace shpDBFeditor
 		private bool DataGridRowsAllow()
 		{
 			var cm = (System.Windows.Forms.CurrencyManager) TableEditorDataGrid.BindingContext[TableEditorDataGrid.DataSource, TableEditorDataGrid.DataMember];
-			bool functionReturnValue;
 			DataView dv = (DataView) cm.List;
 			dv.AllowNew = false;
-			functionReturnValue = true;
-			return functionReturnValue;
+			return true;
 		}
 		private void ToolStripMenuItemAdd_Click(object sender, EventArgs e)
 		{
@@ -1919,7 +1910,7 @@ namespace shpDBFeditor
 			int index;
 			dbfTable = (DataTable) TableEditorDataGrid.DataSource;
 			int[] ar;
-			ar = new int[(dbfTable.Rows.Count - 1 + 1)];
+			ar = new int[dbfTable.Rows.Count];
 			int loopTo = dbfTable.Rows.Count - 1;
 			UpdateProgress.Maximum = dbfTable.Rows.Count;
 			for (index = 0; index <= loopTo; index++)
@@ -1985,7 +1976,7 @@ namespace shpDBFeditor
 			}
 			if (i > 0)
 			{
-				selectedArray = new int[(i - 1 + 1)];
+				selectedArray = new int[i];
 				i = 0;
 				var loopTo1 = dt.Rows.Count - 1;
 				for (index = 0; index <= loopTo1; index++)
@@ -2350,8 +2341,6 @@ namespace shpDBFeditor
 			saveDialog.RestoreDirectory = true;
 			if (saveDialog.ShowDialog() == DialogResult.OK)
 			{
-				var dt = new DataTable();
-				dt = (DataTable) TableEditorDataGrid.DataSource;
 				SaveCsv(saveDialog.FileName);
 			}
 		}
@@ -2360,9 +2349,7 @@ namespace shpDBFeditor
 			DataTable dt;
 			System.Windows.Forms.DataGrid dg;
 			var stOut = new System.IO.StreamWriter(fp, false, System.Text.Encoding.GetEncoding("SHIFT-JIS"));
-			dg = new System.Windows.Forms.DataGrid();
 			dg = TableEditorDataGrid;
-			dt = new DataTable();
 			dt = (DataTable) dg.DataSource;
 			int i, j;
 			string buffer;
@@ -2457,9 +2444,7 @@ namespace shpDBFeditor
 					index = index + 1;
 				}
 			}
-			string I_value;
-			I_value = Conversions.ToString(count);
-			global::Microsoft.VisualBasic.Interaction.MsgBox(I_value + " Replacements were made", MsgBoxStyle.Information, "Replacements");
+			global::Microsoft.VisualBasic.Interaction.MsgBox(Conversions.ToString(count) + " Replacements were made", MsgBoxStyle.Information, "Replacements");
 			TableEditorDataGrid.Refresh();
 			lblUpdating.Visible = false;
 			UpdateProgress.Visible = false;
@@ -2472,7 +2457,6 @@ namespace shpDBFeditor
 		}
 		public string CReplace(string strExpression, string strSearch, string strReplace, int intMode = 1)
 		{
-			string CReplace;
 			long lngLocation;
 			string srcExpression;
 			if (intMode == 1)
@@ -2495,8 +2479,7 @@ namespace shpDBFeditor
 			{
 				srcExpression = strExpression.Replace(strSearch, strReplace);
 			}
-			CReplace = srcExpression;
-			return CReplace;
+			return srcExpression;
 		}
 		private void ToolStripMenuItemFind_Click(object sender, EventArgs e)
 		{
@@ -2519,7 +2502,7 @@ namespace shpDBFeditor
 				if (e.Button == MouseButtons.Right)
 				{
 					gb_selected_column = hitInfo.Column;
-					ContextMenuStrip1.Show((Control) TableEditorDataGrid, ClickPT);
+					ContextMenuStrip1.Show(TableEditorDataGrid, ClickPT);
 				}
 			}
 			else
@@ -2695,7 +2678,7 @@ namespace shpDBFeditor
 		public void Column_Expression_Calculate(string DestField, string calculate_string)
 		{
 			int dest_column_index = -1;
-			var dbfTable = new DataTable();
+			DataTable dbfTable;
 			int a, getLen;
 			string calc_front;
 			try
@@ -2799,7 +2782,7 @@ namespace shpDBFeditor
 		private void Selected_Input_Sub(int column_index)
 		{
 			string input_string;
-			var dbfTable = new DataTable();
+			DataTable dbfTable;
 			int i;
 			input_string = global::Microsoft.VisualBasic.Interaction.InputBox("Input" + '\r' + '\n' + '\r' + '\n' + '\r' + '\n' + '\r' + '\n' + "(No Quotes Needed for String Values)", "Assign Values (Selected Records)");
 			try
@@ -2844,9 +2827,8 @@ namespace shpDBFeditor
 				string FileExt = System.IO.Path.GetExtension(saveDialog.FileName);
 				if (string.Compare(FileExt, ".xls") == 0)
 				{
-					var dt = new DataTable();
 					string Dt_Name = "";
-					dt = (DataTable) TableEditorDataGrid.DataSource;
+					var dt = (DataTable) TableEditorDataGrid.DataSource;
 					outxls.ExcelOut(saveDialog.FileName, dt, ref Dt_Name);
 				}
 				else
